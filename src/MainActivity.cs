@@ -81,8 +81,7 @@ namespace calculatorpassword
 					}
 
 					if (myNumberPicker.Value != 20) {
-						int qwe1 = myNumberPicker.Value;
-						myOutputText = myOutputText.Remove(qwe1++);
+						myOutputText = myOutputText.Remove(myNumberPicker.Value);
 					}
 
 					//output
