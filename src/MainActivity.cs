@@ -61,12 +61,12 @@ namespace calculatorpassword
 		}
 
 		void buttonGetPassw_OnClick() {
-			Regex tagsRegex;
-			tagsRegex = new Regex(@"\W+");
+			Regex nonWordRegex;
+			nonWordRegex = new Regex(@"\W+");
 			classAES myAES = new classAES();
 
-			string inputText = tagsRegex.Replace(myEditText.Text, "");
-			string inputKey = tagsRegex.Replace(myEditTextKey.Text, "");
+			string inputText = nonWordRegex.Replace(myEditText.Text, "");
+			string inputKey = nonWordRegex.Replace(myEditTextKey.Text, "");
 
 			try {
 				if ((myEditTextKey.Text != "") && (myEditText.Text != "")) {
@@ -77,7 +77,7 @@ namespace calculatorpassword
 						+ "KEY_PEPPER_PLACEHOLDER");
 					//no symbols
 					if(myCheckBox1.Checked){
-						myOutputText = tagsRegex.Replace(myOutputText, "");
+						myOutputText = nonWordRegex.Replace(myOutputText, "");
 					}
 
 					if (myNumberPicker.Value != 20) {
